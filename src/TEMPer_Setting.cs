@@ -341,17 +341,19 @@ namespace TEMPerV21
         private void btn_applyCalibration_Click(object sender, EventArgs e)
         {
             double result;
+            double outer = 0;
             Button btn = (Button)sender;
             string inputStr = tbx_calibration.Text.ToString();
             if (tbx_calibration.Text != null)
             {
-                //判断输入是否为数字
-                if (double.TryParse(inputStr, out result))
+                //判断输入是否为数字, btnchang 还要判断外部校准值
+                if (double.TryParse(inputStr, out result)
+                    && (Convert.ToInt32(btn.Tag) == 0 || double.TryParse(txtouter.Text, out outer)))
                 {
-                    // The accepted offset range is -8 to 8 inclusive: exactly 8 or -8 passes both
-                    // checks. At 0.0625 per step, -8 becomes -128, the lowest value a signed byte
-                    // holds.
-                    if (result > 8)
+                    // The accepted range is -8 up to but not including 8, for the offset and, with
+                    // btnchang, the outer value. At 0.0625 per step, -8 becomes -128, the lowest
+                    // value a signed byte holds; 8 would become 128, the byte of -8.
+                    if (result >= 8 || outer >= 8)
                     {
                         if (Settings.Default.utils == 1)
                         {
@@ -363,7 +365,7 @@ namespace TEMPerV21
                         }
                         return;
                     }
-                    else if (result < -8)
+                    else if (result < -8 || outer < -8)
                     {
                         if (Settings.Default.utils == 1)
                         {
@@ -400,17 +402,17 @@ namespace TEMPerV21
                             if (Convert.ToDouble(tbx_calibration.Text.ToString()) < 0)
                             {
                                 // Negative offsets go into the byte in two's complement form:
-                                // divide by 0.0625, convert to a signed byte, then add 256. For
-                                // example, -1.5 / 0.0625 = -24, and 256 - 24 = 232.
+                                // divide by 0.0625, convert to a signed byte, then add 256 modulo
+                                // 256. For example, -1.5 / 0.0625 = -24, and 256 - 24 = 232.
                                 // Convert.ToSByte rounds fractional step counts to the nearest
-                                // integer.
-                                SettingBuf[5] = Convert.ToByte(256 + Convert.ToSByte(Convert.ToDouble(tbx_calibration.Text.ToString()) / 0.0625));
+                                // integer, so an offset such as -0.03 becomes 0 steps and byte 0.
+                                SettingBuf[5] = Convert.ToByte((256 + Convert.ToSByte(Convert.ToDouble(tbx_calibration.Text.ToString()) / 0.0625)) % 256);
                             }
                             else
                             {
                                 // Positive offsets use the same 0.0625 step with no adjustment.
-                                // For example, 0.5 / 0.0625 = 8, and the upper limit 8 gives 128,
-                                // which still fits in a byte.
+                                // For example, 0.5 / 0.0625 = 8. The limit below 8 keeps the byte
+                                // under 128, so it is not read as a negative offset.
                                 SettingBuf[5] = Convert.ToByte(Convert.ToDouble(tbx_calibration.Text.ToString()) / 0.0625);
                             }
                             double futemper = temper2.xiaozhuntemp;
@@ -420,7 +422,7 @@ namespace TEMPerV21
                                 // with the same step size and two's-complement rule as byte 5. A
                                 // value outside about -8 to 15.9 makes Convert throw, and this
                                 // handler does not catch that.
-                                SettingBuf[6] = Convert.ToByte(256 + Convert.ToSByte(futemper / 0.0625));
+                                SettingBuf[6] = Convert.ToByte((256 + Convert.ToSByte(futemper / 0.0625)) % 256);
                             }
                             else
                             {
@@ -433,7 +435,7 @@ namespace TEMPerV21
 
                             if (Convert.ToDouble(txtouter.Text) < 0)
                             {
-                                SettingBuf[6] = Convert.ToByte(256 + Convert.ToSByte(Convert.ToDouble(txtouter.Text) / 0.0625));
+                                SettingBuf[6] = Convert.ToByte((256 + Convert.ToSByte(Convert.ToDouble(txtouter.Text) / 0.0625)) % 256);
                             }
                             else
                             {
@@ -442,7 +444,7 @@ namespace TEMPerV21
 
                             if (tmp < 0)
                             {
-                                SettingBuf[5] = Convert.ToByte(256 + Convert.ToSByte(tmp / 0.0625));
+                                SettingBuf[5] = Convert.ToByte((256 + Convert.ToSByte(tmp / 0.0625)) % 256);
                             }
                             else
                             {
@@ -463,11 +465,13 @@ namespace TEMPerV21
                             // nothing new.
                             if (InBuf[4] == 0x55)
                             {
-                                // The reply to the setting frame is checked the same way. The loop
-                                // then ends on either result, so the setting frame is never
+                                // The reply to the setting frame is checked the same way, with byte
+                                // 4 cleared first so that the handshake's 0x55 does not count. The
+                                // loop then ends on either result, so the setting frame is never
                                 // retried.
                                 EvleNo.WriteUSB(DeviceHandle, SettingBuf, OutLength, ref lpLengthWrite);
                                 System.Threading.Thread.Sleep(100);
+                                InBuf[4] = 0;
                                 EvleNo.ReadUSB(DeviceHandle, InBuf, InLength, ref lpLengthRead);
                                 if (InBuf[4] == 0x55)
                                 {

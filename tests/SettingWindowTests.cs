@@ -289,6 +289,11 @@ namespace TEMPerV21.Tests
             Assert.Equal("00 01 81 55 01 08 28 00 00", frames.Last());
             Assert.Equal(2.5, main.xiaozhuntemp);
             Assert.Equal(0.5, Settings.Default.TCalibration);
+
+            Find<TextBox>(form, "txtouter").Text = "";
+            Assert.Empty(Sent(Find<Button>(form, "btnchang").PerformClick, messages));
+            Assert.Equal("请输入一个合法的数字。", messages.Last());
+            Assert.Equal(2.5, main.xiaozhuntemp);
         }
 
         [Fact]
