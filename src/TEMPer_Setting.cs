@@ -864,11 +864,11 @@ namespace TEMPerV21
         private void button2_Click(object sender, EventArgs e)
         {
 
-            openFileDialog1.ShowDialog();
+            DialogResult chosen = openFileDialog1.ShowDialog();
             // InitialDirectory is set after the dialog has closed, so it only affects the next
             // time the dialog opens.
             openFileDialog1.InitialDirectory = Settings.Default.MusicUrl;
-            if (openFileDialog1.FileName != "")
+            if (chosen == DialogResult.OK && openFileDialog1.FileName != "")
             {
                 txtSound.Text = openFileDialog1.FileName;
                 Settings.Default.MusicUrl = openFileDialog1.FileName;

@@ -224,6 +224,11 @@ namespace TEMPerV21.Tests
 
             Assert.Equal(sound, Find<TextBox>(form, "txtSound").Text);
             Assert.Equal(sound, Settings.Default.MusicUrl);
+
+            Field<OpenFileDialog>(form, "openFileDialog1").FileName = Path.Combine(dir, "other.wav");
+            Answer(Find<Button>(form, "btnChoose").PerformClick, Press("Cancel"));
+            Assert.Equal(sound, Find<TextBox>(form, "txtSound").Text);
+            Assert.Equal(sound, Settings.Default.MusicUrl);
         }
 
         /// <summary>
