@@ -256,7 +256,7 @@ namespace TEMPerV21
                 {
                     if (tBx_setMaxAlart.Text.Trim() == "" || tBx_setMinAlart.Text.Trim() == "")
                     {
-                        if (Settings.Default.utils == 0)
+                        if (Settings.Default.utils == 1)
                         {
                             MessageBox.Show("You are not fill anything.");
                         }
