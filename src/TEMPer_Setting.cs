@@ -107,10 +107,11 @@ namespace TEMPerV21
         /// <param name="e"></param>
         private void btn_savefilenumber_Click(object sender, EventArgs e)
         {
-            //判断输入的数字是否符合要求
-            if (helps.jugeNumber(tbx_filesizenumber.Text.Trim()) == 0
-                && helps.jugeNumber(textBox_invalTime.Text.Trim()) == 0
-                && helps.jugeNumber(txtSizeNum.Text.Trim()) == 0)
+            int number;
+            //判断输入的数字是否为整数
+            if (int.TryParse(tbx_filesizenumber.Text.Trim(), out number)
+                && int.TryParse(textBox_invalTime.Text.Trim(), out number)
+                && int.TryParse(txtSizeNum.Text.Trim(), out number))
             {
                 // All three values must be whole numbers greater than 0. If any one fails, none of
                 // them is saved.

@@ -168,6 +168,8 @@ namespace TEMPerV21.Tests
             Find<TextBox>(form, "tbx_filesizenumber").Text = "20";
             Find<TextBox>(form, "textBox_invalTime").Text = "-1";
             Assert.Equal(new[] { "这个数字必须大于0。" }, Answer(save.PerformClick));
+            Find<TextBox>(form, "textBox_invalTime").Text = "0.5";
+            Assert.Equal(new[] { "请检查您的输入内容。" }, Answer(save.PerformClick));
             Find<TextBox>(form, "textBox_invalTime").Text = "abc";
             Assert.Equal(new[] { "请检查您的输入内容。" }, Answer(save.PerformClick));
             Find<TextBox>(form, "tbx_filesizenumber").Text = "";
