@@ -189,14 +189,14 @@ namespace TEMPerV21
             }
             else
             {
-                radioButton_cvs.Checked = true;
+                radioButton_csv.Checked = true;
             }
 
         }
 
-        private void radioButton_cvs_CheckedChanged(object sender, EventArgs e)
+        private void radioButton_csv_CheckedChanged(object sender, EventArgs e)
         {
-            if (radioButton_cvs.Checked)
+            if (radioButton_csv.Checked)
             {
                 // isload swallows the first CheckedChanged, which comes from initSetting during
                 // Load. Showing the saved format therefore does not save it again or start a new
@@ -901,7 +901,7 @@ namespace TEMPerV21
             this.btn_savefilenumber = new System.Windows.Forms.Button();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.radioButton_txt = new System.Windows.Forms.RadioButton();
-            this.radioButton_cvs = new System.Windows.Forms.RadioButton();
+            this.radioButton_csv = new System.Windows.Forms.RadioButton();
             this.tbx_filesizenumber = new System.Windows.Forms.TextBox();
             this.lbFileNum = new System.Windows.Forms.Label();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -1030,7 +1030,7 @@ namespace TEMPerV21
             // 
             resources.ApplyResources(this.groupBox7, "groupBox7");
             this.groupBox7.Controls.Add(this.radioButton_txt);
-            this.groupBox7.Controls.Add(this.radioButton_cvs);
+            this.groupBox7.Controls.Add(this.radioButton_csv);
             this.groupBox7.Controls.Add(this.tbx_filesizenumber);
             this.groupBox7.Controls.Add(this.lbFileNum);
             this.groupBox7.Name = "groupBox7";
@@ -1043,12 +1043,12 @@ namespace TEMPerV21
             this.radioButton_txt.UseVisualStyleBackColor = true;
             this.radioButton_txt.CheckedChanged += new System.EventHandler(this.radioButton_txt_CheckedChanged);
             // 
-            // radioButton_cvs
+            // radioButton_csv
             // 
-            resources.ApplyResources(this.radioButton_cvs, "radioButton_cvs");
-            this.radioButton_cvs.Name = "radioButton_cvs";
-            this.radioButton_cvs.UseVisualStyleBackColor = true;
-            this.radioButton_cvs.CheckedChanged += new System.EventHandler(this.radioButton_cvs_CheckedChanged);
+            resources.ApplyResources(this.radioButton_csv, "radioButton_csv");
+            this.radioButton_csv.Name = "radioButton_csv";
+            this.radioButton_csv.UseVisualStyleBackColor = true;
+            this.radioButton_csv.CheckedChanged += new System.EventHandler(this.radioButton_csv_CheckedChanged);
             // 
             // tbx_filesizenumber
             // 
@@ -1402,7 +1402,7 @@ namespace TEMPerV21
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.GroupBox groupBox7;
         private System.Windows.Forms.RadioButton radioButton_txt;
-        private System.Windows.Forms.RadioButton radioButton_cvs;
+        private System.Windows.Forms.RadioButton radioButton_csv;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.TextBox tBx_fileName;
         private System.Windows.Forms.Button btn_selectFileName;

@@ -126,7 +126,7 @@ namespace TEMPerV21.Tests
             Assert.Equal("30.5", Find<TextBox>(form, "tBx_setMaxAlart").Text);
             Assert.Equal("-2", Find<TextBox>(form, "tBx_setMinAlart").Text);
             Assert.True(Find<RadioButton>(form, "radioButton_Fahrenheit").Checked);
-            Assert.True(Find<RadioButton>(form, "radioButton_cvs").Checked);
+            Assert.True(Find<RadioButton>(form, "radioButton_csv").Checked);
             Assert.True(Find<RadioButton>(form, "rdlan2").Checked);
             Assert.Empty(Directory.GetFiles(dir));
 
@@ -181,7 +181,7 @@ namespace TEMPerV21.Tests
         public void ChoosingTheOtherFormatStartsANewDataFile()
         {
             TEMPer_Setting form = Open();
-            Find<RadioButton>(form, "radioButton_cvs").PerformClick();
+            Find<RadioButton>(form, "radioButton_csv").PerformClick();
 
             Assert.Equal(".csv", Settings.Default.filetype);
             Assert.Equal(0, Settings.Default.radioCheked);
