@@ -553,7 +553,7 @@ namespace TEMPerV21
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnColorS_Click(object sender, EventArgs e)
         {
             //选取颜色            
             if (colorDialog1.ShowDialog() == DialogResult.OK)
@@ -673,7 +673,7 @@ namespace TEMPerV21
             }
         }
 
-        private void textBox1_Click(object sender, EventArgs e)
+        private void txtColor_Click(object sender, EventArgs e)
         {
             //选取颜色            
             if (colorDialog1.ShowDialog() == DialogResult.OK)
@@ -686,7 +686,7 @@ namespace TEMPerV21
             }
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rdlan1_CheckedChanged(object sender, EventArgs e)
         {
             if (rdlan1.Checked)
             {
@@ -745,7 +745,7 @@ namespace TEMPerV21
             }
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rdlan2_CheckedChanged(object sender, EventArgs e)
         {
             if (rdlan2.Checked)
             {
@@ -862,7 +862,7 @@ namespace TEMPerV21
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnChoose_Click(object sender, EventArgs e)
         {
 
             DialogResult chosen = openFileDialog1.ShowDialog();
@@ -1103,7 +1103,7 @@ namespace TEMPerV21
             resources.ApplyResources(this.btnChoose, "btnChoose");
             this.btnChoose.Name = "btnChoose";
             this.btnChoose.UseVisualStyleBackColor = true;
-            this.btnChoose.Click += new System.EventHandler(this.button2_Click);
+            this.btnChoose.Click += new System.EventHandler(this.btnChoose_Click);
             // 
             // txtSound
             // 
@@ -1272,7 +1272,7 @@ namespace TEMPerV21
             // 
             resources.ApplyResources(this.txtColor, "txtColor");
             this.txtColor.Name = "txtColor";
-            this.txtColor.Click += new System.EventHandler(this.textBox1_Click);
+            this.txtColor.Click += new System.EventHandler(this.txtColor_Click);
             // 
             // lbColor
             // 
@@ -1284,7 +1284,7 @@ namespace TEMPerV21
             resources.ApplyResources(this.btnColorS, "btnColorS");
             this.btnColorS.Name = "btnColorS";
             this.btnColorS.UseVisualStyleBackColor = true;
-            this.btnColorS.Click += new System.EventHandler(this.button1_Click);
+            this.btnColorS.Click += new System.EventHandler(this.btnColorS_Click);
             // 
             // tabPage6
             // 
@@ -1307,7 +1307,7 @@ namespace TEMPerV21
             this.rdlan2.Name = "rdlan2";
             this.rdlan2.TabStop = true;
             this.rdlan2.UseVisualStyleBackColor = true;
-            this.rdlan2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.rdlan2.CheckedChanged += new System.EventHandler(this.rdlan2_CheckedChanged);
             // 
             // rdlan1
             // 
@@ -1315,7 +1315,7 @@ namespace TEMPerV21
             this.rdlan1.Name = "rdlan1";
             this.rdlan1.TabStop = true;
             this.rdlan1.UseVisualStyleBackColor = true;
-            this.rdlan1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.rdlan1.CheckedChanged += new System.EventHandler(this.rdlan1_CheckedChanged);
             // 
             // tabPage5
             // 
