@@ -14,7 +14,7 @@ namespace TEMPerV21
         private int statusRadioCheked;
         private EvleNoHelp helps = new EvleNoHelp();
         public TEMPer2 temper2 = null;
-        private int i = 0;
+        private int skipLanguageSwitch = 0;
         private string sFolder = Settings.Default.sPath;
         private string fileTypes = Settings.Default.filetype;
         public bool isload = true;
@@ -28,9 +28,9 @@ namespace TEMPerV21
 
         private void TEMPer_Setting_Load(object sender, EventArgs e)
         {
-            // i = 1 makes the language handler that checkedLanguage triggers during Load skip the
-            // switch. That handler then resets i to 0, so later clicks take effect.
-            i = 1;
+            // 1 makes the language handler that checkedLanguage triggers during Load skip the
+            // switch. That handler then resets it to 0, so later clicks take effect.
+            skipLanguageSwitch = 1;
 
             initSetting(sFolder);
 
@@ -690,7 +690,7 @@ namespace TEMPerV21
         {
             if (rdlan1.Checked)
             {
-                if (i != 1)
+                if (skipLanguageSwitch != 1)
                 {
                     CloseForm();
                     Settings.Default.utils = 0;
@@ -725,7 +725,7 @@ namespace TEMPerV21
                 }
                 else
                 {
-                    i = 0;
+                    skipLanguageSwitch = 0;
                 }
             }
         }
@@ -749,7 +749,7 @@ namespace TEMPerV21
         {
             if (rdlan2.Checked)
             {
-                if (i != 1)
+                if (skipLanguageSwitch != 1)
                 {
                     // temper2 gets a reference to this form before the switch, which only the
                     // English branch does.
@@ -779,7 +779,7 @@ namespace TEMPerV21
                 }
                 else
                 {
-                    i = 0;
+                    skipLanguageSwitch = 0;
                 }
 
             }
