@@ -41,7 +41,7 @@ namespace TEMPerV21
             txtColor.BackColor = Settings.Default.backcolor;
             tBx_setMaxAlart.Text = Settings.Default.maxAlart.ToString();
             tBx_setMinAlart.Text = Settings.Default.minAlart.ToString();
-            tBx_fileName.Text = Settings.Default.sPath.ToString();
+            tBx_fileName.Text = Settings.Default.sPath;
             txt_backcolor.BackColor = Settings.Default.backcolor;
 
             tbx_filesizenumber.Text = Settings.Default.filesizenumber.ToString();
@@ -142,8 +142,8 @@ namespace TEMPerV21
                 // The "enter a number" text appears only when both the file size and the interval
                 // fail jugeNumber with 1. Every other rejected mix gets the general "check your
                 // input" message.
-                if (helps.jugeNumber(tbx_filesizenumber.Text.ToString()) == 1
-                    && helps.jugeNumber(textBox_invalTime.Text.ToString()) == 1)
+                if (helps.jugeNumber(tbx_filesizenumber.Text) == 1
+                    && helps.jugeNumber(textBox_invalTime.Text) == 1)
                 {
                     if (Settings.Default.utils == 1)
                     {
@@ -247,11 +247,11 @@ namespace TEMPerV21
             double minAlartNumber;
             // TryParse leaves 0 on failure. The numbers are only used after jugeNumber has
             // accepted both strings and neither is blank.
-            double.TryParse(tBx_setMaxAlart.Text.ToString(), out maxAlartNumber);
-            double.TryParse(tBx_setMinAlart.Text.ToString(), out minAlartNumber);
+            double.TryParse(tBx_setMaxAlart.Text, out maxAlartNumber);
+            double.TryParse(tBx_setMinAlart.Text, out minAlartNumber);
             //判断输入是否符合要求
-            if (helps.jugeNumber(tBx_setMaxAlart.Text.ToString()) == 0
-                && helps.jugeNumber(tBx_setMinAlart.Text.ToString()) == 0)
+            if (helps.jugeNumber(tBx_setMaxAlart.Text) == 0
+                && helps.jugeNumber(tBx_setMinAlart.Text) == 0)
             {
                 try
                 {
@@ -309,8 +309,8 @@ namespace TEMPerV21
             }
             else
             {
-                if (helps.jugeNumber(tBx_setMaxAlart.Text.ToString()) == 1
-                    && helps.jugeNumber(tBx_setMinAlart.Text.ToString()) == 1)
+                if (helps.jugeNumber(tBx_setMaxAlart.Text) == 1
+                    && helps.jugeNumber(tBx_setMinAlart.Text) == 1)
                 {
                     if (Settings.Default.utils == 1)
                     {
@@ -344,7 +344,7 @@ namespace TEMPerV21
             double result;
             double outer = 0;
             Button btn = (Button)sender;
-            string inputStr = tbx_calibration.Text.ToString();
+            string inputStr = tbx_calibration.Text;
             if (tbx_calibration.Text != null)
             {
                 //判断输入是否为数字, btnchang 还要判断外部校准值
@@ -400,21 +400,21 @@ namespace TEMPerV21
                         // saved setting.
                         if (Convert.ToInt32(btn.Tag) == 0)
                         {
-                            if (Convert.ToDouble(tbx_calibration.Text.ToString()) < 0)
+                            if (Convert.ToDouble(tbx_calibration.Text) < 0)
                             {
                                 // Negative offsets go into the byte in two's complement form:
                                 // divide by 0.0625, convert to a signed byte, then add 256 modulo
                                 // 256. For example, -1.5 / 0.0625 = -24, and 256 - 24 = 232.
                                 // Convert.ToSByte rounds fractional step counts to the nearest
                                 // integer, so an offset such as -0.03 becomes 0 steps and byte 0.
-                                SettingBuf[5] = Convert.ToByte((256 + Convert.ToSByte(Convert.ToDouble(tbx_calibration.Text.ToString()) / 0.0625)) % 256);
+                                SettingBuf[5] = Convert.ToByte((256 + Convert.ToSByte(Convert.ToDouble(tbx_calibration.Text) / 0.0625)) % 256);
                             }
                             else
                             {
                                 // Positive offsets use the same 0.0625 step with no adjustment.
                                 // For example, 0.5 / 0.0625 = 8. The limit below 8 keeps the byte
                                 // under 128, so it is not read as a negative offset.
-                                SettingBuf[5] = Convert.ToByte(Convert.ToDouble(tbx_calibration.Text.ToString()) / 0.0625);
+                                SettingBuf[5] = Convert.ToByte(Convert.ToDouble(tbx_calibration.Text) / 0.0625);
                             }
                             double futemper = temper2.xiaozhuntemp;
                             if (futemper < 0)
@@ -480,7 +480,7 @@ namespace TEMPerV21
                                     // in Tag 1 mode. In that mode the text box still holds the
                                     // value loaded from TCalibration, unless it was edited.
                                     TEMPer2.Cal = true;
-                                    Settings.Default.TCalibration = Convert.ToDouble(tbx_calibration.Text.ToString());
+                                    Settings.Default.TCalibration = Convert.ToDouble(tbx_calibration.Text);
                                     Settings.Default.Save();
                                     if (Convert.ToInt32(btn.Tag) == 1)
                                     {
