@@ -591,9 +591,8 @@ namespace TEMPerV21
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.ToString();
             }
 
         }
@@ -617,7 +616,6 @@ namespace TEMPerV21
                 {
                     
                     //获取父窗体对应实现接口,清除数据
-                    object p = null;
                     // The curve form must hold the temperature chart at Controls[0] and the
                     // humidity chart at Controls[1]. Any other layout throws, and the catch below
                     // ignores it.
@@ -625,7 +623,6 @@ namespace TEMPerV21
                     hum = (AxTeeChart.AxTChart)temper2.curvedata.Controls[1];
                     for (int i = 0; i < tem.SeriesCount; i++)
                     {
-                        p = tem.Series(i).DataSource;
                         tem.Series(i).Clear();
                     }
                     for (int i = 0; i < hum.SeriesCount; i++)
@@ -703,12 +700,9 @@ namespace TEMPerV21
                     temper2.changelanguage();
 
                     label1.Text = "外部温度校准:";
-                    System.Drawing.Point p = new System.Drawing.Point();
-                    p.X = 6;
                     // The Chinese and English label texts differ in length, so each language has
                     // its own Y position: 110 here, 103 for English.
-                    p.Y = 110;
-                    label1.Location = p;
+                    label1.Location = new Point(6, 110);
                     TEMPer2.language = true;
                     BindLabel();
 
@@ -761,10 +755,7 @@ namespace TEMPerV21
                     temper2.changelanguage();
 
                     label1.Text = "Outer Calibration value:";
-                    System.Drawing.Point p = new System.Drawing.Point();
-                    p.X = 6;
-                    p.Y = 103;
-                    label1.Location = p;
+                    label1.Location = new Point(6, 103);
                     TEMPer2.language = true;
                     BindLabel();
 
@@ -846,9 +837,8 @@ namespace TEMPerV21
                 else
                     reg.DeleteValue(name, false);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                ex.Message.ToString();
             }
             finally
             {

@@ -7,7 +7,6 @@ namespace AxTeeChart
 {
     public class ChartSeries : List<double>
     {
-        public object DataSource { get; set; }
     }
 
     public class AxTChart : Control
