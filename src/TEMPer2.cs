@@ -39,7 +39,7 @@ namespace TEMPerV21
             MainMenuStrip = menuStrip1;
             IsMdiContainer = true;
             ClientSize = new System.Drawing.Size(800, 560);
-            Text = "TEMPer2" + GlobalV.ObtaFenVer;
+            Text = "TEMPer2" + GlobalV.Version;
 
             curvedata = new Form();
             AxTeeChart.AxTChart tem = new AxTeeChart.AxTChart(2);

@@ -710,11 +710,11 @@ namespace TEMPerV21
                     // followed by the version text.
                     if (temper2.type == 2)
                     {
-                        temper2.Text = "TEMPer" + GlobalV.ObtaFenVer;
+                        temper2.Text = "TEMPer" + GlobalV.Version;
                     }
                     else
                     {
-                        temper2.Text = "TEMPer2" + GlobalV.ObtaFenVer;
+                        temper2.Text = "TEMPer2" + GlobalV.Version;
                     }
                 }
                 else
@@ -761,11 +761,11 @@ namespace TEMPerV21
 
                     if (temper2.type == 2)
                     {
-                        temper2.Text = "TEMPer" + GlobalV.ObtaFenVer;
+                        temper2.Text = "TEMPer" + GlobalV.Version;
                     }
                     else
                     {
-                        temper2.Text = "TEMPer2" + GlobalV.ObtaFenVer;
+                        temper2.Text = "TEMPer2" + GlobalV.Version;
                     }
                 }
                 else

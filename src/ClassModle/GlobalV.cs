@@ -8,6 +8,6 @@ namespace TEMPerV21.ClassModle
         /// <summary>
         /// 版本号, 显示在窗口标题之后
         /// </summary>
-        public static string ObtaFenVer = " V2.1";
+        public static string Version = " V2.1";
     }
 }
