@@ -107,21 +107,21 @@ namespace TEMPerV21
         /// <param name="e"></param>
         private void btn_savefilenumber_Click(object sender, EventArgs e)
         {
-            int number;
+            int fileSize;
+            int interval;
+            int curvePoints;
             //判断输入的数字是否为整数
-            if (int.TryParse(tbx_filesizenumber.Text.Trim(), out number)
-                && int.TryParse(textBox_invalTime.Text.Trim(), out number)
-                && int.TryParse(txtSizeNum.Text.Trim(), out number))
+            if (int.TryParse(tbx_filesizenumber.Text.Trim(), out fileSize)
+                && int.TryParse(textBox_invalTime.Text.Trim(), out interval)
+                && int.TryParse(txtSizeNum.Text.Trim(), out curvePoints))
             {
                 // All three values must be whole numbers greater than 0. If any one fails, none of
                 // them is saved.
-                if (Convert.ToInt32(tbx_filesizenumber.Text.Trim()) > 0
-                    && Convert.ToInt32(textBox_invalTime.Text.Trim()) > 0
-                    && Convert.ToInt32(txtSizeNum.Text.Trim()) > 0)
+                if (fileSize > 0 && interval > 0 && curvePoints > 0)
                 {
-                    Settings.Default.filesizenumber = Convert.ToInt32(tbx_filesizenumber.Text.Trim());
-                    Settings.Default.invaulTime = Convert.ToInt32(textBox_invalTime.Text.Trim());
-                    Settings.Default.CurveSizeNum = Convert.ToInt32(txtSizeNum.Text.Trim());
+                    Settings.Default.filesizenumber = fileSize;
+                    Settings.Default.invaulTime = interval;
+                    Settings.Default.CurveSizeNum = curvePoints;
                     Settings.Default.Save();
                 }
                 else
